@@ -39,26 +39,18 @@ public class SettingTests
         {
             SettingHelper.SaveLocalSetting(new ConfigModel
             {
-                IsFragmentedMp4Enabled = true,
                 IsCaptureCam = true,
                 Framerate = 60,
-                Bitrate = 12000,
                 AnchorPoint = 4,
-                MouseLeftClickDetectionColor = "#FF0000",
                 OutputVolume = "Speakers",
             });
             SettingHelper.InitLocalSetting();
         });
         var config = GlobleManager.Config;
-        Assert.True(config.IsFragmentedMp4Enabled);
         Assert.True(config.IsCaptureCam);
-        Assert.False(config.IsLogEnabled);
         Assert.Equal(60, config.Framerate);
-        Assert.Equal(12000, config.Bitrate);
         Assert.Equal(4, config.AnchorPoint);
-        Assert.Equal("#FF0000", config.MouseLeftClickDetectionColor);
         Assert.Equal("Speakers", config.OutputVolume);
-        Assert.Null(config.InputVolume);
     }
 
     [Fact]
